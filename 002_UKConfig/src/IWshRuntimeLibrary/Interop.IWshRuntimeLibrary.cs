@@ -12,6 +12,7 @@ namespace IWshRuntimeLibrary {
     [ComImport]
     [TypeIdentifier]
     [Guid("F935DC23-1CF0-11D0-ADB9-00C04FD58A0B")]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     [DefaultMember("FullName")]
     public interface IWshShortcut {
         /// <summary>
@@ -70,5 +71,30 @@ namespace IWshRuntimeLibrary {
             [param: MarshalAs(UnmanagedType.BStr)]
             set;
         }
+    }
+
+    /// <summary>
+    /// Embedded COM type for the Windows Script Host shell, under the IID of its default
+    /// interface IWshShell3; "new WshShell()" creates the WshShellClass coclass.
+    /// </summary>
+    [ComImport]
+    [TypeIdentifier]
+    [Guid("41904400-BE18-11D3-A28B-00104BD35090")]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    [CoClass(typeof(WshShellClass))]
+    public interface WshShell {
+        /// <summary>
+        /// Opens the shortcut at the path, or a new one if none is there; returns an
+        /// IWshShortcut.
+        /// </summary>
+        [DispId(0x3ea)]
+        [return: MarshalAs(UnmanagedType.IDispatch)]
+        object CreateShortcut([In] [MarshalAs(UnmanagedType.BStr)] string PathLink);
+    }
+
+    [ComImport]
+    [Guid("72C24DD5-D70A-438B-8A42-98424B88AFB8")]
+    [ClassInterface(ClassInterfaceType.None)]
+    public class WshShellClass {
     }
 }
