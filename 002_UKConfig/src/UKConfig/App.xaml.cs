@@ -84,10 +84,12 @@ namespace UKConfig
                     System.Environment.Exit(0);
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                // Any failure while creating the mutex also ends the process silently.
-                System.Environment.Exit(0);
+                // Any failure while starting is written to the Trace listeners and ends the
+                // process with exit code 1.
+                fLogWrite.WriteToLog("[" + MethodBase.GetCurrentMethod().Name + "] " + ex.ToString());
+                System.Environment.Exit(1);
             }
         }
     }

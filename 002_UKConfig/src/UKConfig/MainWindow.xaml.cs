@@ -166,8 +166,8 @@ namespace UKConfig
         #region Method
         private void InitialLoad()
         {
-            // One Icon variable is reused for every key, and only the last icon loaded is
-            // disposed.
+            // One Icon variable is reused for every key. Each icon is disposed before the next key
+            // loads its own, and the last one at the end.
             Icon fileIcon = null;
             try
             {
@@ -224,6 +224,8 @@ namespace UKConfig
                             UserKey2ExeFileName = regKey.GetValue("UserKey2ExeFileName", "-").ToString();
                             if ( System.IO.File.Exists(UserKey2ExeFilePath.ToString()) && UserKey2ExeFileParam != "-WEB")
                             {
+                                if (fileIcon != null)
+                                    fileIcon.Dispose();
                                 fileIcon = System.Drawing.Icon.ExtractAssociatedIcon(UserKey2ExeFilePath);
                                 IMG_ICON_FNN2.Source = IconUtilities.ToImageSource(fileIcon);
                                 TXT_NAME_FNN2.Text = UserKey2ExeFileName;
@@ -254,6 +256,8 @@ namespace UKConfig
                             UserKey3ExeFileName = regKey.GetValue("UserKey3ExeFileName", "-").ToString();
                             if (System.IO.File.Exists(UserKey3ExeFilePath.ToString()) && UserKey3ExeFileParam != "-WEB")
                             {
+                                if (fileIcon != null)
+                                    fileIcon.Dispose();
                                 fileIcon = System.Drawing.Icon.ExtractAssociatedIcon(UserKey3ExeFilePath);
                                 IMG_ICON_FNN3.Source = IconUtilities.ToImageSource(fileIcon);
                                 TXT_NAME_FNN3.Text = UserKey3ExeFileName;
@@ -284,6 +288,8 @@ namespace UKConfig
                             UserKey4ExeFileName = regKey.GetValue("UserKey4ExeFileName", "-").ToString();
                             if (System.IO.File.Exists(UserKey4ExeFilePath.ToString()) && UserKey4ExeFileParam != "-WEB")
                             {
+                                if (fileIcon != null)
+                                    fileIcon.Dispose();
                                 fileIcon = System.Drawing.Icon.ExtractAssociatedIcon(UserKey4ExeFilePath);
                                 IMG_ICON_FNN4.Source = IconUtilities.ToImageSource(fileIcon);
                                 TXT_NAME_FNN4.Text = UserKey4ExeFileName;
@@ -314,6 +320,8 @@ namespace UKConfig
                             UserKey5ExeFileName = regKey.GetValue("UserKey5ExeFileName", "-").ToString();
                             if (System.IO.File.Exists(UserKey5ExeFilePath.ToString()) && UserKey5ExeFileParam != "-WEB")
                             {
+                                if (fileIcon != null)
+                                    fileIcon.Dispose();
                                 fileIcon = System.Drawing.Icon.ExtractAssociatedIcon(UserKey5ExeFilePath);
                                 IMG_ICON_FNN5.Source = IconUtilities.ToImageSource(fileIcon);
                                 TXT_NAME_FNN5.Text = UserKey5ExeFileName;
@@ -340,7 +348,7 @@ namespace UKConfig
                 }
                 #endregion PC 레지스트맂 설정이 존재하지 않을경우 초기 값을 보여줌
                 // Only the icon from the last key loaded is still referenced here. Icons from
-                // earlier keys were replaced in fileIcon without being disposed.
+                // earlier keys were disposed before fileIcon was replaced.
                 if (fileIcon != null)
                     fileIcon.Dispose();
             }
@@ -480,10 +488,8 @@ namespace UKConfig
                     //Shortcut이 아닌 exe파일만 명시적으로 선택했을때 exe 파일경로로 교체 움직임
 
                     string strFilePath = fileDialog.FileName.ToUpper();
-                    // The path was upper-cased, so this matches ".lnk" in any case. Contains also
-                    // matches ".LNK" in the middle of a path, such as a folder name, not only at
-                    // the end.
-                    if (strFilePath.Contains(".LNK"))
+                    // The path was upper-cased, so this matches a ".lnk" extension in any case.
+                    if (strFilePath.EndsWith(".LNK"))
                     {
                         // A shortcut is resolved to its target and arguments. The hotkey then
                         // launches the target directly, not the .lnk file.
@@ -508,7 +514,7 @@ namespace UKConfig
                     else
                     {
                         //initialize PC 설정 정보
-                        if (strFilePath.Contains(".URL"))
+                        if (strFilePath.EndsWith(".URL"))
                         {
                             System.Windows.MessageBox.Show(m_ResourceManager.GetString("STRING_WARNING_NOT_URL_SUPPORT"), m_ResourceManager.GetString("STRING_TITLE"), MessageBoxButton.OK, MessageBoxImage.Asterisk);
                             // Returns without setting UserKey1, so the key keeps its previous
@@ -557,7 +563,7 @@ namespace UKConfig
                     //Shortcut이 아닌 exe파일만 명시적으로 선택했을때 exe 파일경로로 교체 움직임
 
                     string strFilePath = fileDialog.FileName.ToUpper();
-                    if (strFilePath.Contains(".LNK"))
+                    if (strFilePath.EndsWith(".LNK"))
                     {
                         if (System.IO.File.Exists(strFilePath))
                         {
@@ -577,7 +583,7 @@ namespace UKConfig
                     else
                     {
                         //initialize PC 설정 정보
-                        if (strFilePath.Contains(".URL"))
+                        if (strFilePath.EndsWith(".URL"))
                         {
                             System.Windows.MessageBox.Show(m_ResourceManager.GetString("STRING_WARNING_NOT_URL_SUPPORT"), m_ResourceManager.GetString("STRING_TITLE"), MessageBoxButton.OK, MessageBoxImage.Asterisk);
                             return;
@@ -618,7 +624,7 @@ namespace UKConfig
                     //Shortcut이 아닌 exe파일만 명시적으로 선택했을때 exe 파일경로로 교체 움직임
 
                     string strFilePath = fileDialog.FileName.ToUpper();
-                    if (strFilePath.Contains(".LNK"))
+                    if (strFilePath.EndsWith(".LNK"))
                     {
                         if (System.IO.File.Exists(strFilePath))
                         {
@@ -638,7 +644,7 @@ namespace UKConfig
                     else
                     {
                         //initialize PC 설정 정보
-                        if (strFilePath.Contains(".URL"))
+                        if (strFilePath.EndsWith(".URL"))
                         {
                             System.Windows.MessageBox.Show(m_ResourceManager.GetString("STRING_WARNING_NOT_URL_SUPPORT"), m_ResourceManager.GetString("STRING_TITLE"), MessageBoxButton.OK, MessageBoxImage.Asterisk);
                             return;
@@ -679,7 +685,7 @@ namespace UKConfig
                     //Shortcut이 아닌 exe파일만 명시적으로 선택했을때 exe 파일경로로 교체 움직임
 
                     string strFilePath = fileDialog.FileName.ToUpper();
-                    if (strFilePath.Contains(".LNK"))
+                    if (strFilePath.EndsWith(".LNK"))
                     {
                         if (System.IO.File.Exists(strFilePath))
                         {
@@ -699,7 +705,7 @@ namespace UKConfig
                     else
                     {
                         //initialize PC 설정 정보
-                        if (strFilePath.Contains(".URL"))
+                        if (strFilePath.EndsWith(".URL"))
                         {
                             System.Windows.MessageBox.Show(m_ResourceManager.GetString("STRING_WARNING_NOT_URL_SUPPORT"), m_ResourceManager.GetString("STRING_TITLE"), MessageBoxButton.OK, MessageBoxImage.Asterisk);
                             return;
@@ -740,7 +746,7 @@ namespace UKConfig
                     //Shortcut이 아닌 exe파일만 명시적으로 선택했을때 exe 파일경로로 교체 움직임
 
                     string strFilePath = fileDialog.FileName.ToUpper();
-                    if (strFilePath.Contains(".LNK"))
+                    if (strFilePath.EndsWith(".LNK"))
                     {
                         if (System.IO.File.Exists(strFilePath))
                         {
@@ -760,7 +766,7 @@ namespace UKConfig
                     else
                     {
                         //initialize PC 설정 정보
-                        if (strFilePath.Contains(".URL"))
+                        if (strFilePath.EndsWith(".URL"))
                         {
                             System.Windows.MessageBox.Show(m_ResourceManager.GetString("STRING_WARNING_NOT_URL_SUPPORT"), m_ResourceManager.GetString("STRING_TITLE"), MessageBoxButton.OK, MessageBoxImage.Asterisk);
                             return;
@@ -1210,11 +1216,10 @@ namespace UKConfig
                             {
                                 string strFilePath = arrFilePath[0].ToUpper();
 
-                                // Substring match on the upper-cased path, so any path containing
-                                // ".EXE" or ".LNK" passes, not only matching extensions.
-                                if (strFilePath.Contains(".LNK") || strFilePath.Contains(".EXE"))//초기화
+                                // The upper-cased path must end in ".EXE" or ".LNK".
+                                if (strFilePath.EndsWith(".LNK") || strFilePath.EndsWith(".EXE"))//초기화
                                 {
-                                    if (strFilePath.Contains(".LNK"))
+                                    if (strFilePath.EndsWith(".LNK"))
                                     {
                                         if (System.IO.File.Exists(strFilePath))
                                         {
@@ -1292,9 +1297,9 @@ namespace UKConfig
                             {
                                 string strFilePath = arrFilePath[0].ToUpper();
 
-                                if (strFilePath.Contains(".LNK") || strFilePath.Contains(".EXE"))//초기화
+                                if (strFilePath.EndsWith(".LNK") || strFilePath.EndsWith(".EXE"))//초기화
                                 {
-                                    if (strFilePath.Contains(".LNK"))
+                                    if (strFilePath.EndsWith(".LNK"))
                                     {
                                         if (System.IO.File.Exists(strFilePath))
                                         {
@@ -1372,9 +1377,9 @@ namespace UKConfig
                             {
                                 string strFilePath = arrFilePath[0].ToUpper();
 
-                                if (strFilePath.Contains(".LNK") || strFilePath.Contains(".EXE"))//초기화
+                                if (strFilePath.EndsWith(".LNK") || strFilePath.EndsWith(".EXE"))//초기화
                                 {
-                                    if (strFilePath.Contains(".LNK"))
+                                    if (strFilePath.EndsWith(".LNK"))
                                     {
                                         if (System.IO.File.Exists(strFilePath))
                                         {
@@ -1451,9 +1456,9 @@ namespace UKConfig
                             {
                                 string strFilePath = arrFilePath[0].ToUpper();
 
-                                if (strFilePath.Contains(".LNK") || strFilePath.Contains(".EXE"))//초기화
+                                if (strFilePath.EndsWith(".LNK") || strFilePath.EndsWith(".EXE"))//초기화
                                 {
-                                    if (strFilePath.Contains(".LNK"))
+                                    if (strFilePath.EndsWith(".LNK"))
                                     {
                                         if (System.IO.File.Exists(strFilePath))
                                         {
@@ -1533,9 +1538,9 @@ namespace UKConfig
                             {
                                 string strFilePath = arrFilePath[0].ToUpper();
 
-                                if (strFilePath.Contains(".LNK") || strFilePath.Contains(".EXE"))//초기화
+                                if (strFilePath.EndsWith(".LNK") || strFilePath.EndsWith(".EXE"))//초기화
                                 {
-                                    if (strFilePath.Contains(".LNK"))
+                                    if (strFilePath.EndsWith(".LNK"))
                                     {
                                         if (System.IO.File.Exists(strFilePath))
                                         {

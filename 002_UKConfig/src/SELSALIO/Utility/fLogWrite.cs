@@ -13,6 +13,9 @@ namespace SELSALIO.Utility
         [DllImport("kernel32.dll", SetLastError = true)]
         private static extern bool FreeConsole();
 
+        private TextWriterTraceListener fileListener;
+        private ConsoleTraceListener consoleListener;
+
         /// <summary>
         /// Creates the log directory if needed and routes Trace output to the log file and the
         /// console. Each instance adds two more listeners, so a second instance duplicates every
@@ -28,8 +31,8 @@ namespace SELSALIO.Utility
             //Log Full Path & Name
             String LogFullPath = System.IO.Path.Combine(LogDir, LogFileName);
 
-            Trace.Listeners.Add(new TextWriterTraceListener(System.IO.File.AppendText(LogFullPath)));
-            Trace.Listeners.Add(new ConsoleTraceListener());
+            Trace.Listeners.Add(fileListener = new TextWriterTraceListener(System.IO.File.AppendText(LogFullPath)));
+            Trace.Listeners.Add(consoleListener = new ConsoleTraceListener());
             // Without AutoFlush, lines buffered by the file writer could be lost if the process
             // exits early.
             Trace.AutoFlush = true;
@@ -37,7 +40,12 @@ namespace SELSALIO.Utility
 
         public void CloseLog()
         {
-            // Releases this process's console; the Trace listeners are left registered.
+            // Removes and closes this instance's listeners, which releases the log file, then
+            // this process's console.
+            Trace.Listeners.Remove(fileListener);
+            Trace.Listeners.Remove(consoleListener);
+            fileListener.Dispose();
+            consoleListener.Dispose();
             FreeConsole();
         }
 
