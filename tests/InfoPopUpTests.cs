@@ -17,7 +17,7 @@ namespace Tests
             {
                 // As MainWindow.lauguageSelect does before setMsg.
                 Thread.CurrentThread.CurrentUICulture = CultureInfo.CurrentCulture;
-                BuiltAssembly.AssertStringsFound(InfoPopUp, "infoPopUp.TextTable", BuiltAssembly.Source("003_infoPopUp/src/MainWindow.xaml.cs"));
+                BuiltAssembly.AssertStringsFound(InfoPopUp, "infoPopUp.TextTable", BuiltAssembly.Source("infoPopUp/src/MainWindow.xaml.cs"));
             }
             finally
             {
@@ -29,8 +29,8 @@ namespace Tests
         public void EveryImageTheWindowLoadsIsInTheAssembly()
         {
             string pattern = @"""(/Resources/[\w.]+)""";
-            BuiltAssembly.AssertImagesFound(InfoPopUp, BuiltAssembly.Source("003_infoPopUp/src/MainWindow.xaml"), pattern);
-            BuiltAssembly.AssertImagesFound(InfoPopUp, BuiltAssembly.Source("003_infoPopUp/src/MainWindow.xaml.cs"), pattern);
+            BuiltAssembly.AssertImagesFound(InfoPopUp, BuiltAssembly.Source("infoPopUp/src/MainWindow.xaml"), pattern);
+            BuiltAssembly.AssertImagesFound(InfoPopUp, BuiltAssembly.Source("infoPopUp/src/MainWindow.xaml.cs"), pattern);
         }
     }
 }

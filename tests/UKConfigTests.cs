@@ -49,7 +49,7 @@ namespace Tests
         [Fact]
         public void WindowStringsAndImagesAreInTheAssembly()
         {
-            string window = BuiltAssembly.Source("002_UKConfig/src/UKConfig/MainWindow.xaml.cs");
+            string window = BuiltAssembly.Source("UKConfig/src/UKConfig/MainWindow.xaml.cs");
             BuiltAssembly.AssertStringsFound(UKConfig, "UKConfig.Properties.Resources", window);
             BuiltAssembly.AssertImagesFound(UKConfig, window, @"pack://application:,,,(/Images/[\w.]+)");
         }
