@@ -15,7 +15,7 @@ namespace Tests
             CultureInfo uiCulture = Thread.CurrentThread.CurrentUICulture;
             try
             {
-                // As MainWindow.lauguageSelect does before setMsg.
+                // As MainWindow.languageSelect does before setMsg.
                 Thread.CurrentThread.CurrentUICulture = CultureInfo.CurrentCulture;
                 BuiltAssembly.AssertStringsFound(InfoPopUp, "infoPopUp.TextTable", BuiltAssembly.Source("infoPopUp/src/MainWindow.xaml.cs"));
             }

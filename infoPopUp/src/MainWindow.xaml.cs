@@ -31,7 +31,7 @@ namespace infoPopUp
         /// Must run before setMsg, because GetString without a culture argument uses the thread's
         /// CurrentUICulture. This line makes those lookups follow the user's formatting culture.
         /// </summary>
-        private void lauguageSelect()
+        private void languageSelect()
         {
             Thread.CurrentThread.CurrentUICulture = System.Globalization.CultureInfo.CurrentCulture;
         }
@@ -46,7 +46,7 @@ namespace infoPopUp
         {
             InitializeComponent();
 
-            lauguageSelect();
+            languageSelect();
             setMsg();
         }
 

@@ -1150,7 +1150,7 @@ namespace UKConfig
             this.Topmost = false;
         }
 
-        private void POPUP_BTN_MIN_Click(object sendeddr, RoutedEventArgs e)
+        private void POPUP_BTN_MIN_Click(object sender, RoutedEventArgs e)
         {
 
         }
