@@ -378,13 +378,13 @@ namespace UKConfig
         }
 
         /// <summary>
-        /// Handles the message 0x055E sent to this window. With wParam 1 it restores the window and
-        /// shows it in the taskbar, bringing back a window that was minimised or hidden. Other
-        /// messages are passed on untouched (handled is never set).
+        /// Handles the message WM_WINDOWNORMAL (0x055E) sent to this window. With wParam 1 it
+        /// restores the window and shows it in the taskbar, bringing back a window that was
+        /// minimised or hidden. Other messages are passed on untouched (handled is never set).
         /// </summary>
         IntPtr WndProc(IntPtr hwnd, int msg, IntPtr wParam, IntPtr lParam, ref bool handled)
         {
-            if (msg == 0x0055E) // NetRun KEY 받은 신호
+            if (msg == Constant.WM_WINDOWNORMAL) // NetRun KEY 받은 신호
             {
                 if (1 == (int)wParam)
                 {
