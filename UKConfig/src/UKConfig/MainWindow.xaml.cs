@@ -18,8 +18,6 @@ using System.Management;    //ManagementObject
 using System.Diagnostics;
 using System.ComponentModel;    // Cancel
 
-using System.Runtime.InteropServices;   // EmptyWorkingSet
-
 namespace UKConfig
 {
     public partial class MainWindow : Window
@@ -148,7 +146,7 @@ namespace UKConfig
                     System.Windows.MessageBox.Show(m_ResourceManager.GetString("STRING_WARNING_NOT_URL_SUPPORT"), m_ResourceManager.GetString("STRING_TITLE"), MessageBoxButton.OK, MessageBoxImage.Asterisk);
                 }
             }
-            catch(Exception ex)
+            catch(Exception)
             {
                 e.Cancel = true;    //파일 여는 창 종료를 취소한다.
                 System.Windows.MessageBox.Show(m_ResourceManager.GetString("STRING_WARNING_NOT_URL_SUPPORT"), m_ResourceManager.GetString("STRING_TITLE"), MessageBoxButton.OK, MessageBoxImage.Asterisk);
@@ -900,7 +898,7 @@ namespace UKConfig
             POPUP_WEBSITE_ADD.IsOpen = false;
             POPUP_WEBSITE_ADD.StaysOpen = false;
             this.Topmost = false;
-            GRID_BLACK_WALL.Visibility = Visibility.Hidden; ;
+            GRID_BLACK_WALL.Visibility = Visibility.Hidden;
             #region http프로토콜이 누락하였을때
             if (!(TXTBOX_WEBSITE_INPUT.Text.Contains("http://") || TXTBOX_WEBSITE_INPUT.Text.Contains("https://")))
             {
@@ -981,7 +979,7 @@ namespace UKConfig
             POPUP_WEBSITE_ADD.IsOpen = false;
             POPUP_WEBSITE_ADD.StaysOpen = false;
             this.Topmost = false;
-            GRID_BLACK_WALL.Visibility = Visibility.Hidden; ;
+            GRID_BLACK_WALL.Visibility = Visibility.Hidden;
         }
 
         #endregion WEB 링크 등록 EVENT
@@ -1073,7 +1071,7 @@ namespace UKConfig
                             if (e.Key == Key.Back)
                             {
                                 TXTBOX_WEBSITE_INPUT.Foreground = new SolidColorBrush(Colors.Gray);
-                                TXTBOX_WEBSITE_INPUT.Text = m_ResourceManager.GetString("STRING_HTTP_INFO");;
+                                TXTBOX_WEBSITE_INPUT.Text = m_ResourceManager.GetString("STRING_HTTP_INFO");
 
                             }
                         }
@@ -1254,7 +1252,7 @@ namespace UKConfig
                         }
                     }));
             }
-            catch (Exception ex)
+            catch (Exception)
             {
             }
         }
@@ -1334,7 +1332,7 @@ namespace UKConfig
                         }
                     }));
             }
-            catch (Exception ex)
+            catch (Exception)
             {
             }
         }
@@ -1414,7 +1412,7 @@ namespace UKConfig
                         }
                     }));
             }
-            catch (Exception ex)
+            catch (Exception)
             {
             }
         }
@@ -1493,7 +1491,7 @@ namespace UKConfig
                         }
                     }));
             }
-            catch (Exception ex)
+            catch (Exception)
             {
             }
         }
@@ -1576,7 +1574,7 @@ namespace UKConfig
                         }
                     }));
             }
-            catch (Exception ex)
+            catch (Exception)
             {
             }
         }
