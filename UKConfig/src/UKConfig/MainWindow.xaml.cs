@@ -188,7 +188,7 @@ namespace UKConfig
                             // A saved entry counts as a program only when its path exists on disk
                             // and the param is not "-WEB". A web entry is recognised by the param
                             // alone, since its path is a URL that File.Exists rejects.
-                            if (System.IO.File.Exists(UserKey1ExeFilePath.ToString()) && UserKey1ExeFileParam != "-WEB")
+                            if (System.IO.File.Exists(UserKey1ExeFilePath) && UserKey1ExeFileParam != "-WEB")
                             {
                                 fileIcon = System.Drawing.Icon.ExtractAssociatedIcon(UserKey1ExeFilePath);
                                 IMG_ICON_FNN1.Source = IconUtilities.ToImageSource(fileIcon);
@@ -205,7 +205,7 @@ namespace UKConfig
                                 TXT_NAME_FNN1.Text = m_ResourceManager.GetString("STRING_INITIAL_VALUE");
                                 // Always true in this branch: the "-WEB" case was taken above, so
                                 // this branch means the file is missing.
-                                if (!System.IO.File.Exists(UserKey1ExeFilePath.ToString()))
+                                if (!System.IO.File.Exists(UserKey1ExeFilePath))
                                 {
                                     regKey.SetValue("UserKey1ExeFilePath", "-");
                                     regKey.SetValue("UserKey1ExeFileParam", "-");
@@ -220,7 +220,7 @@ namespace UKConfig
                             UserKey2ExeFilePath = regKey.GetValue("UserKey2ExeFilePath", "-").ToString();
                             UserKey2ExeFileParam = regKey.GetValue("UserKey2ExeFileParam", "-").ToString();
                             UserKey2ExeFileName = regKey.GetValue("UserKey2ExeFileName", "-").ToString();
-                            if ( System.IO.File.Exists(UserKey2ExeFilePath.ToString()) && UserKey2ExeFileParam != "-WEB")
+                            if ( System.IO.File.Exists(UserKey2ExeFilePath) && UserKey2ExeFileParam != "-WEB")
                             {
                                 if (fileIcon != null)
                                     fileIcon.Dispose();
@@ -237,7 +237,7 @@ namespace UKConfig
                             {
                                 IMG_ICON_FNN2.Source = new BitmapImage(new Uri(@"pack://application:,,,/Images/icon_info.png"));
                                 TXT_NAME_FNN2.Text = m_ResourceManager.GetString("STRING_INITIAL_VALUE");
-                                if (!System.IO.File.Exists(UserKey2ExeFilePath.ToString()))
+                                if (!System.IO.File.Exists(UserKey2ExeFilePath))
                                 {
                                     regKey.SetValue("UserKey2ExeFilePath", "-");
                                     regKey.SetValue("UserKey2ExeFileParam", "-");
@@ -252,7 +252,7 @@ namespace UKConfig
                             UserKey3ExeFilePath = regKey.GetValue("UserKey3ExeFilePath", "-").ToString();
                             UserKey3ExeFileParam = regKey.GetValue("UserKey3ExeFileParam", "-").ToString();
                             UserKey3ExeFileName = regKey.GetValue("UserKey3ExeFileName", "-").ToString();
-                            if (System.IO.File.Exists(UserKey3ExeFilePath.ToString()) && UserKey3ExeFileParam != "-WEB")
+                            if (System.IO.File.Exists(UserKey3ExeFilePath) && UserKey3ExeFileParam != "-WEB")
                             {
                                 if (fileIcon != null)
                                     fileIcon.Dispose();
@@ -269,7 +269,7 @@ namespace UKConfig
                             {
                                 IMG_ICON_FNN3.Source = new BitmapImage(new Uri(@"pack://application:,,,/Images/icon_info.png"));
                                 TXT_NAME_FNN3.Text = m_ResourceManager.GetString("STRING_INITIAL_VALUE");
-                                if (!System.IO.File.Exists(UserKey3ExeFilePath.ToString()))
+                                if (!System.IO.File.Exists(UserKey3ExeFilePath))
                                 {
                                     regKey.SetValue("UserKey3ExeFilePath", "-");
                                     regKey.SetValue("UserKey3ExeFileParam", "-");
@@ -284,7 +284,7 @@ namespace UKConfig
                             UserKey4ExeFilePath = regKey.GetValue("UserKey4ExeFilePath", "-").ToString();
                             UserKey4ExeFileParam = regKey.GetValue("UserKey4ExeFileParam", "-").ToString();
                             UserKey4ExeFileName = regKey.GetValue("UserKey4ExeFileName", "-").ToString();
-                            if (System.IO.File.Exists(UserKey4ExeFilePath.ToString()) && UserKey4ExeFileParam != "-WEB")
+                            if (System.IO.File.Exists(UserKey4ExeFilePath) && UserKey4ExeFileParam != "-WEB")
                             {
                                 if (fileIcon != null)
                                     fileIcon.Dispose();
@@ -301,7 +301,7 @@ namespace UKConfig
                             {
                                 IMG_ICON_FNN4.Source = new BitmapImage(new Uri(@"pack://application:,,,/Images/icon_info.png"));
                                 TXT_NAME_FNN4.Text = m_ResourceManager.GetString("STRING_INITIAL_VALUE");
-                                if (!System.IO.File.Exists(UserKey4ExeFilePath.ToString()))
+                                if (!System.IO.File.Exists(UserKey4ExeFilePath))
                                 {
                                     regKey.SetValue("UserKey4ExeFilePath", "-");
                                     regKey.SetValue("UserKey4ExeFileParam", "-");
@@ -316,7 +316,7 @@ namespace UKConfig
                             UserKey5ExeFilePath = regKey.GetValue("UserKey5ExeFilePath", "-").ToString();
                             UserKey5ExeFileParam = regKey.GetValue("UserKey5ExeFileParam", "-").ToString();
                             UserKey5ExeFileName = regKey.GetValue("UserKey5ExeFileName", "-").ToString();
-                            if (System.IO.File.Exists(UserKey5ExeFilePath.ToString()) && UserKey5ExeFileParam != "-WEB")
+                            if (System.IO.File.Exists(UserKey5ExeFilePath) && UserKey5ExeFileParam != "-WEB")
                             {
                                 if (fileIcon != null)
                                     fileIcon.Dispose();
@@ -333,7 +333,7 @@ namespace UKConfig
                             {
                                 IMG_ICON_FNN5.Source = new BitmapImage(new Uri(@"pack://application:,,,/Images/icon_info.png"));
                                 TXT_NAME_FNN5.Text = m_ResourceManager.GetString("STRING_INITIAL_VALUE");
-                                if (!System.IO.File.Exists(UserKey5ExeFilePath.ToString()))
+                                if (!System.IO.File.Exists(UserKey5ExeFilePath))
                                 {
                                     regKey.SetValue("UserKey5ExeFilePath", "-");
                                     regKey.SetValue("UserKey5ExeFileParam", "-");
