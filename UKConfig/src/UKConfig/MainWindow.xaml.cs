@@ -500,13 +500,10 @@ namespace UKConfig
                             // path and param have already been changed.
                             UserKey1ExeFilePath = Shortcut.TargetPath;
                             UserKey1ExeFileParam = Shortcut.Arguments;
-                            string strICONPath = Shortcut.IconLocation;
-                            {
-                                fileIcon = System.Drawing.Icon.ExtractAssociatedIcon(UserKey1ExeFilePath);
-                                IMG_ICON_FNN1.Source = IconUtilities.ToImageSource(fileIcon);
-                                TXT_NAME_FNN1.Text = UserKey1ExeFileName = System.IO.Path.GetFileName(UserKey1ExeFilePath);
-                                TXT_NAME_FNN1.ToolTip = System.IO.Path.GetFileName(UserKey1ExeFilePath);
-                            }
+                            fileIcon = System.Drawing.Icon.ExtractAssociatedIcon(UserKey1ExeFilePath);
+                            IMG_ICON_FNN1.Source = IconUtilities.ToImageSource(fileIcon);
+                            TXT_NAME_FNN1.Text = UserKey1ExeFileName = System.IO.Path.GetFileName(UserKey1ExeFilePath);
+                            TXT_NAME_FNN1.ToolTip = System.IO.Path.GetFileName(UserKey1ExeFilePath);
                         }
                     }
                     else
@@ -569,13 +566,10 @@ namespace UKConfig
                             IWshRuntimeLibrary.IWshShortcut Shortcut = (IWshRuntimeLibrary.IWshShortcut)shell.CreateShortcut(strFilePath);
                             UserKey2ExeFilePath = Shortcut.TargetPath;
                             UserKey2ExeFileParam = Shortcut.Arguments;
-                            string strICONPath = Shortcut.IconLocation;
-                            {
-                                fileIcon = System.Drawing.Icon.ExtractAssociatedIcon(UserKey2ExeFilePath);
-                                IMG_ICON_FNN2.Source = IconUtilities.ToImageSource(fileIcon);
-                                TXT_NAME_FNN2.Text = UserKey2ExeFileName = System.IO.Path.GetFileName(UserKey2ExeFilePath);
-                                TXT_NAME_FNN2.ToolTip = System.IO.Path.GetFileName(UserKey2ExeFilePath);
-                            }
+                            fileIcon = System.Drawing.Icon.ExtractAssociatedIcon(UserKey2ExeFilePath);
+                            IMG_ICON_FNN2.Source = IconUtilities.ToImageSource(fileIcon);
+                            TXT_NAME_FNN2.Text = UserKey2ExeFileName = System.IO.Path.GetFileName(UserKey2ExeFilePath);
+                            TXT_NAME_FNN2.ToolTip = System.IO.Path.GetFileName(UserKey2ExeFilePath);
                         }
                     }
                     else
@@ -630,13 +624,10 @@ namespace UKConfig
                             IWshRuntimeLibrary.IWshShortcut Shortcut = (IWshRuntimeLibrary.IWshShortcut)shell.CreateShortcut(strFilePath);
                             UserKey3ExeFilePath = Shortcut.TargetPath;
                             UserKey3ExeFileParam = Shortcut.Arguments;
-                            string strICONPath = Shortcut.IconLocation;
-                            {
-                                fileIcon = System.Drawing.Icon.ExtractAssociatedIcon(UserKey3ExeFilePath);
-                                IMG_ICON_FNN3.Source = IconUtilities.ToImageSource(fileIcon);
-                                TXT_NAME_FNN3.Text = UserKey3ExeFileName = System.IO.Path.GetFileName(UserKey3ExeFilePath);
-                                TXT_NAME_FNN3.ToolTip = System.IO.Path.GetFileName(UserKey3ExeFilePath);
-                            }
+                            fileIcon = System.Drawing.Icon.ExtractAssociatedIcon(UserKey3ExeFilePath);
+                            IMG_ICON_FNN3.Source = IconUtilities.ToImageSource(fileIcon);
+                            TXT_NAME_FNN3.Text = UserKey3ExeFileName = System.IO.Path.GetFileName(UserKey3ExeFilePath);
+                            TXT_NAME_FNN3.ToolTip = System.IO.Path.GetFileName(UserKey3ExeFilePath);
                         }
                     }
                     else
@@ -691,13 +682,10 @@ namespace UKConfig
                             IWshRuntimeLibrary.IWshShortcut Shortcut = (IWshRuntimeLibrary.IWshShortcut)shell.CreateShortcut(strFilePath);
                             UserKey4ExeFilePath = Shortcut.TargetPath;
                             UserKey4ExeFileParam = Shortcut.Arguments;
-                            string strICONPath = Shortcut.IconLocation;
-                            {
-                                fileIcon = System.Drawing.Icon.ExtractAssociatedIcon(UserKey4ExeFilePath);
-                                IMG_ICON_FNN4.Source = IconUtilities.ToImageSource(fileIcon);
-                                TXT_NAME_FNN4.Text = UserKey4ExeFileName = System.IO.Path.GetFileName(UserKey4ExeFilePath);
-                                TXT_NAME_FNN4.ToolTip = System.IO.Path.GetFileName(UserKey4ExeFilePath);
-                            }
+                            fileIcon = System.Drawing.Icon.ExtractAssociatedIcon(UserKey4ExeFilePath);
+                            IMG_ICON_FNN4.Source = IconUtilities.ToImageSource(fileIcon);
+                            TXT_NAME_FNN4.Text = UserKey4ExeFileName = System.IO.Path.GetFileName(UserKey4ExeFilePath);
+                            TXT_NAME_FNN4.ToolTip = System.IO.Path.GetFileName(UserKey4ExeFilePath);
                         }
                     }
                     else
@@ -752,13 +740,10 @@ namespace UKConfig
                             IWshRuntimeLibrary.IWshShortcut Shortcut = (IWshRuntimeLibrary.IWshShortcut)shell.CreateShortcut(strFilePath);
                             UserKey5ExeFilePath = Shortcut.TargetPath;
                             UserKey5ExeFileParam = Shortcut.Arguments;
-                            string strICONPath = Shortcut.IconLocation;
-                            {
-                                fileIcon = System.Drawing.Icon.ExtractAssociatedIcon(UserKey5ExeFilePath);
-                                IMG_ICON_FNN5.Source = IconUtilities.ToImageSource(fileIcon);
-                                TXT_NAME_FNN5.Text = UserKey5ExeFileName = System.IO.Path.GetFileName(UserKey5ExeFilePath);
-                                TXT_NAME_FNN5.ToolTip = System.IO.Path.GetFileName(UserKey5ExeFilePath);
-                            }
+                            fileIcon = System.Drawing.Icon.ExtractAssociatedIcon(UserKey5ExeFilePath);
+                            IMG_ICON_FNN5.Source = IconUtilities.ToImageSource(fileIcon);
+                            TXT_NAME_FNN5.Text = UserKey5ExeFileName = System.IO.Path.GetFileName(UserKey5ExeFilePath);
+                            TXT_NAME_FNN5.ToolTip = System.IO.Path.GetFileName(UserKey5ExeFilePath);
                         }
                     }
                     else
@@ -1225,13 +1210,10 @@ namespace UKConfig
                                             IWshRuntimeLibrary.IWshShortcut Shortcut = (IWshRuntimeLibrary.IWshShortcut)shell.CreateShortcut(strFilePath);
                                             UserKey1ExeFilePath = Shortcut.TargetPath;
                                             UserKey1ExeFileParam = Shortcut.Arguments;
-                                            string strICONPath = Shortcut.IconLocation;
-                                            {
-                                                fileIcon = System.Drawing.Icon.ExtractAssociatedIcon(UserKey1ExeFilePath);
-                                                IMG_ICON_FNN1.Source = IconUtilities.ToImageSource(fileIcon);
-                                                TXT_NAME_FNN1.Text = UserKey1ExeFileName = System.IO.Path.GetFileName(UserKey1ExeFilePath);
-                                                TXT_NAME_FNN1.ToolTip = System.IO.Path.GetFileName(UserKey1ExeFilePath);
-                                            }
+                                            fileIcon = System.Drawing.Icon.ExtractAssociatedIcon(UserKey1ExeFilePath);
+                                            IMG_ICON_FNN1.Source = IconUtilities.ToImageSource(fileIcon);
+                                            TXT_NAME_FNN1.Text = UserKey1ExeFileName = System.IO.Path.GetFileName(UserKey1ExeFilePath);
+                                            TXT_NAME_FNN1.ToolTip = System.IO.Path.GetFileName(UserKey1ExeFilePath);
                                         }
                                     }
                                     else
@@ -1305,13 +1287,10 @@ namespace UKConfig
                                             IWshRuntimeLibrary.IWshShortcut Shortcut = (IWshRuntimeLibrary.IWshShortcut)shell.CreateShortcut(strFilePath);
                                             UserKey2ExeFilePath = Shortcut.TargetPath;
                                             UserKey2ExeFileParam = Shortcut.Arguments;
-                                            string strICONPath = Shortcut.IconLocation;
-                                            {
-                                                fileIcon = System.Drawing.Icon.ExtractAssociatedIcon(UserKey2ExeFilePath);
-                                                IMG_ICON_FNN2.Source = IconUtilities.ToImageSource(fileIcon);
-                                                TXT_NAME_FNN2.Text = UserKey2ExeFileName = System.IO.Path.GetFileName(UserKey2ExeFilePath);
-                                                TXT_NAME_FNN2.ToolTip = System.IO.Path.GetFileName(UserKey2ExeFilePath);
-                                            }
+                                            fileIcon = System.Drawing.Icon.ExtractAssociatedIcon(UserKey2ExeFilePath);
+                                            IMG_ICON_FNN2.Source = IconUtilities.ToImageSource(fileIcon);
+                                            TXT_NAME_FNN2.Text = UserKey2ExeFileName = System.IO.Path.GetFileName(UserKey2ExeFilePath);
+                                            TXT_NAME_FNN2.ToolTip = System.IO.Path.GetFileName(UserKey2ExeFilePath);
                                         }
                                     }
                                     else
@@ -1385,13 +1364,10 @@ namespace UKConfig
                                             IWshRuntimeLibrary.IWshShortcut Shortcut = (IWshRuntimeLibrary.IWshShortcut)shell.CreateShortcut(strFilePath);
                                             UserKey3ExeFilePath = Shortcut.TargetPath;
                                             UserKey3ExeFileParam = Shortcut.Arguments;
-                                            string strICONPath = Shortcut.IconLocation;
-                                            {
-                                                fileIcon = System.Drawing.Icon.ExtractAssociatedIcon(UserKey3ExeFilePath);
-                                                IMG_ICON_FNN3.Source = IconUtilities.ToImageSource(fileIcon);
-                                                TXT_NAME_FNN3.Text = UserKey3ExeFileName = System.IO.Path.GetFileName(UserKey3ExeFilePath);
-                                                TXT_NAME_FNN3.ToolTip = System.IO.Path.GetFileName(UserKey3ExeFilePath);
-                                            }
+                                            fileIcon = System.Drawing.Icon.ExtractAssociatedIcon(UserKey3ExeFilePath);
+                                            IMG_ICON_FNN3.Source = IconUtilities.ToImageSource(fileIcon);
+                                            TXT_NAME_FNN3.Text = UserKey3ExeFileName = System.IO.Path.GetFileName(UserKey3ExeFilePath);
+                                            TXT_NAME_FNN3.ToolTip = System.IO.Path.GetFileName(UserKey3ExeFilePath);
                                         }
                                     }
                                     else
@@ -1464,13 +1440,10 @@ namespace UKConfig
                                             IWshRuntimeLibrary.IWshShortcut Shortcut = (IWshRuntimeLibrary.IWshShortcut)shell.CreateShortcut(strFilePath);
                                             UserKey4ExeFilePath = Shortcut.TargetPath;
                                             UserKey4ExeFileParam = Shortcut.Arguments;
-                                            string strICONPath = Shortcut.IconLocation;
-                                            {
-                                                fileIcon = System.Drawing.Icon.ExtractAssociatedIcon(UserKey4ExeFilePath);
-                                                IMG_ICON_FNN4.Source = IconUtilities.ToImageSource(fileIcon);
-                                                TXT_NAME_FNN4.Text = UserKey4ExeFileName = System.IO.Path.GetFileName(UserKey4ExeFilePath);
-                                                TXT_NAME_FNN4.ToolTip = System.IO.Path.GetFileName(UserKey4ExeFilePath);
-                                            }
+                                            fileIcon = System.Drawing.Icon.ExtractAssociatedIcon(UserKey4ExeFilePath);
+                                            IMG_ICON_FNN4.Source = IconUtilities.ToImageSource(fileIcon);
+                                            TXT_NAME_FNN4.Text = UserKey4ExeFileName = System.IO.Path.GetFileName(UserKey4ExeFilePath);
+                                            TXT_NAME_FNN4.ToolTip = System.IO.Path.GetFileName(UserKey4ExeFilePath);
                                         }
                                     }
                                     else
@@ -1546,13 +1519,10 @@ namespace UKConfig
                                             IWshRuntimeLibrary.IWshShortcut Shortcut = (IWshRuntimeLibrary.IWshShortcut)shell.CreateShortcut(strFilePath);
                                             UserKey5ExeFilePath = Shortcut.TargetPath;
                                             UserKey5ExeFileParam = Shortcut.Arguments;
-                                            string strICONPath = Shortcut.IconLocation;
-                                            {
-                                                fileIcon = System.Drawing.Icon.ExtractAssociatedIcon(UserKey5ExeFilePath);
-                                                IMG_ICON_FNN5.Source = IconUtilities.ToImageSource(fileIcon);
-                                                TXT_NAME_FNN5.Text = UserKey5ExeFileName = System.IO.Path.GetFileName(UserKey5ExeFilePath);
-                                                TXT_NAME_FNN5.ToolTip = System.IO.Path.GetFileName(UserKey5ExeFilePath);
-                                            }
+                                            fileIcon = System.Drawing.Icon.ExtractAssociatedIcon(UserKey5ExeFilePath);
+                                            IMG_ICON_FNN5.Source = IconUtilities.ToImageSource(fileIcon);
+                                            TXT_NAME_FNN5.Text = UserKey5ExeFileName = System.IO.Path.GetFileName(UserKey5ExeFilePath);
+                                            TXT_NAME_FNN5.ToolTip = System.IO.Path.GetFileName(UserKey5ExeFilePath);
                                         }
                                     }
                                     else
